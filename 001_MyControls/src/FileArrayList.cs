@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Collections;
-using TalvaVan.Controls;
+using TalvaVan.MyControls;
 using System.Resources;
 
 /// <summary>

@@ -5,6 +5,11 @@ using System.Windows.Forms;
 
 namespace TalvaVan.MyControls
 {
+	public delegate void FindEventHandler(string FindText);
+	public delegate void FindNextEventHandler(string FindText);
+	public delegate void ReplaceEventHandler(string FindText, string ReplaceText);
+	public delegate void ReplaceAllEventHandler(string FindText, string ReplaceText);
+
 	/// <summary>
 	/// Summary description for FindAndReplace.
 	/// </summary>
