@@ -28,10 +28,11 @@ namespace TalvaVan.Example
 		public Program(string[] FilePaths)
 		{
 			InitializeComponent();
-			foreach (string FilePath in FilePaths)
+			foreach (string FileName in FilePaths)
 			{
-				this.OpenTab(Path.GetFullPath(FilePath));
-				this._RecentFiles.Add(Path.GetFullPath(FilePath));
+				string FilePath = Path.GetFullPath(FileName);
+				this.OpenTab(FilePath);
+				this._RecentFiles.Add(FilePath);
 			}
 			if (FilePaths.Length == 0)
 			{
