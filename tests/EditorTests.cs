@@ -24,6 +24,7 @@ public class EditorTests
 		Assert.False(Document.Dirty);
 
 		TextBox Box = ((PrivovoTextBox)Document.Controls[0]).EditorTextBox;
+		Assert.Equal(0, Box.SelectionStart);
 		Box.AppendText(" world");
 		Assert.True(Document.Dirty);
 		Assert.Equal("*note.txt", Tab.Text);
@@ -36,6 +37,7 @@ public class EditorTests
 		File.WriteAllText(FilePath, "from disk");
 		Document.ReloadCurrentDocument();
 		Assert.Equal("from disk", Box.Text);
+		Assert.Equal(0, Box.SelectionStart);
 		Assert.False(Document.Dirty);
 	}
 

@@ -69,7 +69,7 @@ namespace TalvaVan.MyControls
 			privovoTextBox1.SetTextInTextBox(sr.ReadToEnd());
 			sr.Close();
 			
-			this.privovoTextBox1.EditorTextBox.SelectionStart  = 1;
+			this.privovoTextBox1.EditorTextBox.SelectionStart  = 0;
 			this.privovoTextBox1.EditorTextBox.SelectionLength = 0;
 			
 			sr              = null;
@@ -86,7 +86,7 @@ namespace TalvaVan.MyControls
 			this.privovoTextBox1.EditorTextBox.Text = sr.ReadToEnd();
 			sr.Close();
 
-			this.privovoTextBox1.EditorTextBox.SelectionStart  = 1;
+			this.privovoTextBox1.EditorTextBox.SelectionStart  = 0;
 			this.privovoTextBox1.EditorTextBox.SelectionLength = 0;
 			
 			sr                              = null;
