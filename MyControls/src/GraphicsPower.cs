@@ -63,8 +63,7 @@ public class GraphicsPower
                           
                          };
 
-        // 8 / 4 gives 2 vertices and 2 / 2 gives 1 rectangle; mode 1 matches GRADIENT_FILL_RECT_V
-        // and 0 matches GRADIENT_FILL_RECT_H.
-        GradientFill(hDC, pVertex, pVertex.Length / 4, pMesh, pMesh.Length / 2, Vertical ? 1 : 0);
+        // 8 / 4 gives 2 vertices and 2 / 2 gives 1 rectangle.
+        GradientFill(hDC, pVertex, pVertex.Length / 4, pMesh, pMesh.Length / 2, Vertical ? GRADIENT_FILL_RECT_V : GRADIENT_FILL_RECT_H);
     }
 }
