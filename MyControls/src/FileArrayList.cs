@@ -94,22 +94,22 @@ public class FileArrayList
     {
         // Names are gathered first because removing from _FileList inside its own foreach would
         // throw.
-        ArrayList _RemoveList = new System.Collections.ArrayList();
+        ArrayList RemoveList = new System.Collections.ArrayList();
 
         foreach (string MRUName in _FileList)
         {
 
             if (!File.Exists(MRUName) )
             {
-                _RemoveList.Add(MRUName);
+                RemoveList.Add(MRUName);
 
 
             }
         }
 
-        if (_RemoveList.Count > 0)
+        if (RemoveList.Count > 0)
         {
-            foreach (string STRName in _RemoveList)
+            foreach (string STRName in RemoveList)
             {
                 _FileList.Remove(STRName);
             }
